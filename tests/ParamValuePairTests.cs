@@ -52,6 +52,16 @@ namespace Lantedor.DeviceIntegration.UnitDrivers.Interfaces.Tests
         }
 
         [Fact]
+        public void ConvertToEnumGivesUnknownForAValueThisBuildLacks()
+        {
+            Assert.Equal(ParameterType.Unknown, ParamValuePair.ConvertIntToEnum(9999));
+            Assert.Equal(ParameterType.Unknown, ParamValuePair.ConvertStringToEnum("9999"));
+            Assert.Equal(ParameterType.Unknown, ParamValuePair.ConvertStringToEnum("NoSuchKey"));
+            Assert.Equal(ParameterType.Unit_IsStreamUriSupported, ParamValuePair.ConvertIntToEnum(15));
+            Assert.Equal(ParameterType.Unit_ConfigUrl, ParamValuePair.ConvertStringToEnum("unit_configurl"));
+        }
+
+        [Fact]
         public void IsSameParamComparesNameAndNum()
         {
             var pair = new ParamValuePair(ParameterType.PTZMotor_PanSpeed, 1, "a");

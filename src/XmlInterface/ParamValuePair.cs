@@ -164,8 +164,6 @@ namespace Lantedor.DeviceIntegration.UnitDrivers.Interfaces.XmlInterface
         /// <returns>parsed enum, or 'Unknown' if the ParameterType is unknown</returns>
         public static ParameterType ConvertIntToEnum(int val)
         {
-            // The int is turned into its decimal text, so a value with no named member still
-            // parses and returns that undefined numeric value instead of Unknown.
             return ConvertStringToEnum(val.ToString());
         }
 
@@ -179,7 +177,7 @@ namespace Lantedor.DeviceIntegration.UnitDrivers.Interfaces.XmlInterface
         {
             ParameterType parameterType;
             // ignoreCase is true, so "resolution" and "Resolution" resolve to the same member.
-            return Enum.TryParse(str, true, out parameterType)
+            return Enum.TryParse(str, true, out parameterType) && Enum.IsDefined(typeof(ParameterType), parameterType)
                 ? parameterType
                 : ParameterType.Unknown;
         }
