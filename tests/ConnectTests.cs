@@ -26,7 +26,7 @@ namespace Lantedor.DeviceIntegration.UnitDrivers.Interfaces.Tests
             Assert.Equal(80u, p.Port);
             Assert.Equal("192.0.2.10", p.IpAddressString);
             Assert.Equal(IPAddress.Parse("192.0.2.10"), p.IpAddress);
-            Assert.True(p.IsFirstAdd);
+            Assert.False(p.IsFirstAdd);
 
             var answer = new OnConnect { StatusCode = StatusCode.ForbiddenAuthScheme, AuthScheme = 2 };
             answer.Params.Add(new ParamValuePairResponse(ParameterType.Unit_FirmwareVersion, "1.2"));
@@ -34,6 +34,10 @@ namespace Lantedor.DeviceIntegration.UnitDrivers.Interfaces.Tests
             Assert.Equal(StatusCode.ForbiddenAuthScheme, back.StatusCode);
             Assert.Equal(2u, back.AuthScheme);
             Assert.Equal("1.2", back.Params.Single().Value);
+
+            var fromResponse = new OnConnect(new ConnectResponse { Guid = p.ForcedUnitGuid });
+            fromResponse.Params.Add(new ParamValuePairResponse(ParameterType.Unit_FirmwareVersion, "1.2"));
+            Assert.Equal(p.ForcedUnitGuid, fromResponse.UnitGuid);
         }
 
         [Fact]
@@ -48,7 +52,7 @@ namespace Lantedor.DeviceIntegration.UnitDrivers.Interfaces.Tests
             Assert.Equal("2001:db8::1", p.IpAddressString);
             Assert.Equal(IPAddress.Parse("2001:db8::1"), p.IpAddress);
             Assert.Equal(443u, p.Port);
-            Assert.False(p.IsFirstAdd);
+            Assert.True(p.IsFirstAdd);
         }
 
         [Fact]

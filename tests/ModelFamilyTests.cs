@@ -53,6 +53,11 @@ namespace Lantedor.DeviceIntegration.UnitDrivers.Interfaces.Tests
             Assert.Equal("5", merged.SubEntitiesCapsConfiguration[0].Capabilities[ParameterType.PTZMotor_PanSpeed].Value);
             Assert.Single(child.UnitCapabilitiesConfiguration.Capabilities);
             Assert.Single(child.UnitCapabilitiesConfiguration.SubEntitiesCapsConfiguration);
+
+            merged.SubEntitiesCapsConfiguration[1].Name = "changed";
+            merged.SubEntitiesCapsConfiguration[2].Capabilities.Add(new ParamValuePair(ParameterType.PTZMotor_PanSpeed, "1"));
+            Assert.Equal("second", parent.UnitCapabilitiesConfiguration.SubEntitiesCapsConfiguration[1].Name);
+            Assert.Empty(parent.UnitCapabilitiesConfiguration.SubEntitiesCapsConfiguration[2].Capabilities);
         }
 
         [Fact]

@@ -102,9 +102,9 @@ namespace Lantedor.DeviceIntegration.UnitDrivers.Interfaces.XmlInterface
         /// </summary>
         public bool IsFirstAdd
         {
-            // A null or empty FirstAddFeatureSet means "first add"; setting it to any non-empty
-            // value, even whitespace, turns this off.
-            get { return string.IsNullOrEmpty(FirstAddFeatureSet); }
+            // FirstAddFeatureSet is filled in only on the first add; any non-empty value, even
+            // whitespace, counts as set.
+            get { return !string.IsNullOrEmpty(FirstAddFeatureSet); }
         }
 
         /// <summary>

@@ -212,13 +212,13 @@ namespace Lantedor.DeviceIntegration.UnitDrivers.Interfaces.XmlInterface
                         }
                         else
                         {
-                            this.SubEntitiesCapsConfiguration.Add(subParentsSubEntitiesCapsConfig[entityCapsIndex]);
+                            this.SubEntitiesCapsConfiguration.Add(new EntityCapsConfiguration(subParentsSubEntitiesCapsConfig[entityCapsIndex]));
                         }
                     }
                 }
                 else
                 {
-                    this.SubEntitiesCapsConfiguration.AddRange(subParentsSubEntitiesCapsConfig);
+                    this.SubEntitiesCapsConfiguration.AddRange(subParentsSubEntitiesCapsConfig.Select(parentSubEntity => new EntityCapsConfiguration(parentSubEntity)));
                 }
             }
         }

@@ -344,7 +344,7 @@ namespace Lantedor.DeviceIntegration.UnitDrivers.Interfaces.XmlInterface
                 // different Num still makes this return false and nothing is added.
                 var retVal = !Contains(pvp.ParamEnum);
                 if (retVal)
-                    Add(new ParamValuePair(pvp.ParamEnum, pvp.Value));
+                    Add(new ParamValuePair(pvp.ParamEnum, pvp.Value) { Num = pvp.Num, NumSpecified = pvp.NumSpecified });
                 return retVal;
             }
             catch
@@ -358,7 +358,7 @@ namespace Lantedor.DeviceIntegration.UnitDrivers.Interfaces.XmlInterface
         private static void ThrowIfArgumentNull(ParamValuePair pvp, string pvpName)
         {
             if (pvp == null)
-                throw new ArgumentNullException($"Parameter {pvpName} cannot be null.");
+                throw new ArgumentNullException(pvpName, $"Parameter {pvpName} cannot be null.");
         }
     }
 }

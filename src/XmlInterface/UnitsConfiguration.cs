@@ -423,6 +423,7 @@ namespace Lantedor.DeviceIntegration.UnitDrivers.Interfaces.XmlInterface
         }
 
         public OnConnect(ConnectResponse connectResponse)
+            : this()
         {
             UnitGuid = connectResponse.Guid;
         }
