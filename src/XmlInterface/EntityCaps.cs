@@ -26,7 +26,7 @@ namespace Lantedor.DeviceIntegration.UnitDrivers.Interfaces.XmlInterface {
         
         public EntityCaps() {
             this.typeField = EntityType.Unknown;
-            this.numberField = ((uint)(1));
+            this.numberField = 1;
             this.nameField = "";
             this.paramsField = new ParamValuePairContainer();
             this.subEntitiesField = new System.Collections.Generic.List<EntityCaps>();

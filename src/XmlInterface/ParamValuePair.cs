@@ -199,9 +199,7 @@ namespace Lantedor.DeviceIntegration.UnitDrivers.Interfaces.XmlInterface
         {
             // All four fields are value types or immutable strings, so this copy is fully
             // independent of the source.
-            var vpp = new ParamValuePair(this);
-
-            return vpp;
+            return new ParamValuePair(this);
         }
 
         /// <summary>
