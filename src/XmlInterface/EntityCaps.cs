@@ -127,10 +127,10 @@ namespace Lantedor.DeviceIntegration.UnitDrivers.Interfaces.XmlInterface {
                 {
                     return cap;
                 }
-                EntityCaps recursivity = cap.GetSubEntityCapsFromGuid(subEntityGuid);
-                if(recursivity != null)
+                EntityCaps subEntityCaps = cap.GetSubEntityCapsFromGuid(subEntityGuid);
+                if(subEntityCaps != null)
                 {
-                    return recursivity;
+                    return subEntityCaps;
                 }
             }
             return null;

@@ -199,26 +199,26 @@ namespace Lantedor.DeviceIntegration.UnitDrivers.Interfaces.XmlInterface
             foreach (var parentSubConfig in parentSubConfigs)
             {
                 EntityType entityType = parentSubConfig.Key;
-                List<EntityCapsConfiguration> subParentsSubEntitiesCapsConfig = parentSubConfig.Value;
+                List<EntityCapsConfiguration> parentSubEntitiesCapsConfig = parentSubConfig.Value;
 
                 if (subConfigs.Keys.Contains(entityType))
                 {
-                    List<EntityCapsConfiguration> subSubEntitiesCapsConfig = subConfigs[entityType];
-                    for (int entityCapsIndex = 0; entityCapsIndex < subParentsSubEntitiesCapsConfig.Count(); entityCapsIndex++)
+                    List<EntityCapsConfiguration> subEntitiesCapsConfig = subConfigs[entityType];
+                    for (int entityCapsIndex = 0; entityCapsIndex < parentSubEntitiesCapsConfig.Count(); entityCapsIndex++)
                     {
-                        if (entityCapsIndex < subSubEntitiesCapsConfig.Count)
+                        if (entityCapsIndex < subEntitiesCapsConfig.Count)
                         {
-                            subSubEntitiesCapsConfig[entityCapsIndex].MergeWithParent(subParentsSubEntitiesCapsConfig[entityCapsIndex]);
+                            subEntitiesCapsConfig[entityCapsIndex].MergeWithParent(parentSubEntitiesCapsConfig[entityCapsIndex]);
                         }
                         else
                         {
-                            this.SubEntitiesCapsConfiguration.Add(new EntityCapsConfiguration(subParentsSubEntitiesCapsConfig[entityCapsIndex]));
+                            this.SubEntitiesCapsConfiguration.Add(new EntityCapsConfiguration(parentSubEntitiesCapsConfig[entityCapsIndex]));
                         }
                     }
                 }
                 else
                 {
-                    this.SubEntitiesCapsConfiguration.AddRange(subParentsSubEntitiesCapsConfig.Select(parentSubEntity => new EntityCapsConfiguration(parentSubEntity)));
+                    this.SubEntitiesCapsConfiguration.AddRange(parentSubEntitiesCapsConfig.Select(parentSubEntity => new EntityCapsConfiguration(parentSubEntity)));
                 }
             }
         }
